@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class SetRenderQueue : MonoBehaviour
+{
+       public int renderQueue;
+ 
+       Material mMat;
+       Renderer ren;
+ 
+       void Start()
+       {
+               // If the object has no Renderer, the ParticleSystem's renderer is used; if neither
+               // exists, Update does nothing.
+               ren = renderer as Renderer;
+               if (ren == null)
+               {
+                       ParticleSystem particleRenderer = GetComponent<ParticleSystem>();
+                       if (particleRenderer != null)
+                       {
+                               ren = particleRenderer.renderer;
+                       }
+               }
+       }
+ 
+       void Update () 
+       {
+               if (ren != null)
+               {
+                       // A copy is made so that other objects sharing the material keep their
+                       // queue.
+                       mMat = new Material(ren.sharedMaterial);
+                       mMat.renderQueue = renderQueue;
+                       ren.material = mMat;
+               }
+       }
+ 
+       void OnDestroy()
+       {
+               if (mMat != null)
+               {
+                       Destroy (mMat);
+               }
+       }
+}
