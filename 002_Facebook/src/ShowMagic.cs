@@ -36,6 +36,8 @@ public class ShowMagic : MonoBehaviour {
 	
 	void CleanPotato()
 	{
+		// Each stay while holding scheduled a clean; the first one to fall due drops the rest.
+		CancelInvoke("CleanPotato");
 		sparkles.particleEmitter.emit = false;
 		dirtyPotato.SetActive(false);
 		cleanPotato.SetActive(true);
