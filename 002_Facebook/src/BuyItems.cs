@@ -47,5 +47,6 @@ public class BuyItems : MonoBehaviour {
 	
 	public void RestorePurchases()
 	{
+		IABAndroid.restoreTransactions();
 	}
 }
