@@ -34,7 +34,6 @@ public class GA : MonoBehaviour
 
     public void LogScreen(string screenName)
     {
-        screenName = WWW.EscapeURL(screenName);
         string reqUrl = "http://www.google-analytics.com/collect?v=1&tid=" + this.propertyID + "&cid=" + WWW.EscapeURL(this.clientID) + "&t=appview&an=" + WWW.EscapeURL(this.appName) + "&av=" + WWW.EscapeURL(this.appVersion) + "&cd=" + Uri.EscapeDataString(screenName) + string.Empty;
         this.GET(reqUrl);
     }
