@@ -107,12 +107,12 @@ public class StoreTests : IDisposable
     {
         GameIDs.Instance.Lunchbox = true;
         GameIDs.Instance.Drink = true;
-        GameObject shapes = Scene.Active("Shapes"), milks = Scene.Active("Milks"), menu = Scene.Object("Menu");
-        Scene.Script<SelectTiffin>("5", s => { s.currentPanel = shapes; s.newPanel = menu; }).gameObject.SendMessage("OnClick");
-        Assert.Equal(GameConstants.pathTiffinShape + "5", GameManager.Instance.GetTiffinFinalShape());
-        Assert.False(shapes.activeSelf);
-        Scene.Script<MilkSelector>("6", s => { s.currentPanel = milks; s.nextPanel = menu; }).gameObject.SendMessage("OnClick");
-        Assert.Equal(GameConstants.pathMilk + "6", GameManager.Instance.GetSelectedMilkItemPath());
-        Assert.False(milks.activeSelf);
+        LunchBoxScreens screens = new LunchBoxScreens();
+        screens.shapeButtons[4].SendMessage("OnClick");
+        Assert.Equal(GameConstants.pathTiffinShape + "4", GameManager.Instance.GetTiffinFinalShape());
+        Assert.False(screens.shapes.activeSelf);
+        screens.milkButtons[5].SendMessage("OnClick");
+        Assert.Equal(GameConstants.pathMilk + "5", GameManager.Instance.GetSelectedMilkItemPath());
+        Assert.True(screens.menu.activeSelf);
     }
 }
