@@ -119,8 +119,9 @@ public class FriesTests
             Assert.True(shown[i].activeSelf);
             Assert.False(buttons[i].GetComponent<TweenScale>().enabled);
             if (i + 1 < names.Length) Assert.True(buttons[i + 1].GetComponent<TweenScale>().enabled);
+            // A repeated pan click passes nothing on again.
             buttons[0].SendMessage("OnClick");
-            Assert.False(buttons[1].GetComponent<TweenScale>().enabled && i > 0);
+            if (i > 0) Assert.False(buttons[1].GetComponent<TweenScale>().enabled);
         }
         Assert.False(buttons[2].activeSelf);
         Assert.True(hand.activeSelf);
