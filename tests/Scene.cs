@@ -28,10 +28,7 @@ static class Scene
     // An object of its own carrying the script T, set up and activated.
     public static T Script<T>(string name, Action<T> setUp = null) where T : Component
     {
-        GameObject go = Object(name);
-        T component = Add(go, setUp);
-        go.SetActive(true);
-        return component;
+        return LunchBoxScreens.Make(name, setUp);
     }
 
     public static GameObject Active(string name, Transform parent = null)
