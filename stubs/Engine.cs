@@ -216,6 +216,8 @@ namespace UnityEngine
         static float now;
         static readonly List<Tuple<float, MonoBehaviour, string>> pending = new List<Tuple<float, MonoBehaviour, string>>();
 
+        public static float time { get { return now; } }
+
         internal static void Schedule(MonoBehaviour target, string methodName, float delay)
         {
             pending.Add(Tuple.Create(now + delay, target, methodName));

@@ -50,10 +50,13 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
+        float position, startedAt;
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
-        public void Pause() { isPlaying = false; }
-        public void Stop() { isPlaying = false; }
+        // Where the clip is: Play starts it from the beginning, Pause keeps the place.
+        public float time { get { return isPlaying ? position + Time.time - startedAt : position; } }
+        public void Play() { position = 0; startedAt = Time.time; isPlaying = true; }
+        public void Pause() { position = time; isPlaying = false; }
+        public void Stop() { position = 0; isPlaying = false; }
     }
 
     public class Animation : Behaviour

@@ -40,6 +40,7 @@ public class FriesTests
         {
             tap.SendMessage("OnCollisionStay", new Collision());
             Assert.True(sparkles.particleEmitter.emit);
+            Assert.Equal(0.3f * frame, sound.time, 3);
             Time.Advance(0.3f);
         }
         Assert.False(dirty.activeSelf || sparkles.particleEmitter.emit || sound.isPlaying);

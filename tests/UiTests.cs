@@ -102,5 +102,8 @@ public class UiTests
         Assert.Equal(3100, particles.renderer.material.renderQueue);
         Assert.NotSame(shared, renderer.material);
         Assert.Equal(2000, shared.renderQueue);
+        Material copy = renderer.material;
+        withRenderer.SendMessage("Update");
+        Assert.Same(copy, renderer.material);
     }
 }

@@ -26,9 +26,9 @@ public class SetRenderQueue : MonoBehaviour
        {
                if (ren != null)
                {
-                       // A copy is made so that other objects sharing the material keep their
-                       // queue.
-                       mMat = new Material(ren.sharedMaterial);
+                       // A copy is made once, so that other objects sharing the material keep
+                       // their queue.
+                       if (mMat == null) mMat = new Material(ren.sharedMaterial);
                        mMat.renderQueue = renderQueue;
                        ren.material = mMat;
                }

@@ -17,10 +17,11 @@ public class ShowMagic : MonoBehaviour {
 	void OnCollisionStay(Collision col)
 	{
 		sparkles.SetActive(true);
-		showParticles = true;
-		// Once cleanHoGya is true, touching no longer restarts sparkles, sound or the timer.
-		if(showParticles && !cleanHoGya)
+		// Sparkles, sound and the timer start once a touch; once cleanHoGya is true, touching no
+		// longer restarts them.
+		if(!showParticles && !cleanHoGya)
 		{
+			showParticles = true;
 			sparkles.particleEmitter.emit = true;
 			GetComponent<AudioSource>().Play();
 			Invoke ("CleanPotato", 4);
@@ -29,6 +30,7 @@ public class ShowMagic : MonoBehaviour {
 
 	void OnCollisionExit()
 	{
+		showParticles = false;
 		sparkles.particleEmitter.emit = false;
 		GetComponent<AudioSource>().Pause();
 		CancelInvoke("CleanPotato");
@@ -36,8 +38,6 @@ public class ShowMagic : MonoBehaviour {
 	
 	void CleanPotato()
 	{
-		// Each stay while holding scheduled a clean; the first one to fall due drops the rest.
-		CancelInvoke("CleanPotato");
 		sparkles.particleEmitter.emit = false;
 		dirtyPotato.SetActive(false);
 		cleanPotato.SetActive(true);
