@@ -34,16 +34,16 @@ public class GA : MonoBehaviour
 
     public void LogScreen(string screenName)
     {
-        string reqUrl = "http://www.google-analytics.com/collect?v=1&tid=" + this.propertyID + "&cid=" + WWW.EscapeURL(this.clientID) + "&t=appview&an=" + WWW.EscapeURL(this.appName) + "&av=" + WWW.EscapeURL(this.appVersion) + "&cd=" + Uri.EscapeDataString(screenName) + string.Empty;
+        string reqUrl = "http://www.google-analytics.com/collect?v=1&tid=" + this.propertyID + "&cid=" + WWW.EscapeURL(this.clientID) + "&t=appview&an=" + WWW.EscapeURL(this.appName) + "&av=" + WWW.EscapeURL(this.appVersion) + "&cd=" + Uri.EscapeDataString(screenName);
         this.GET(reqUrl);
     }
 
     public void LogEvent(string eventCategory, string eventAction, string eventLabel, string eventValue)
     {
-        string reqUrl = "http://www.google-analytics.com/collect?v=1&ul=en-us&t=event&tid=" + this.propertyID + "&cid=" + WWW.EscapeURL(this.clientID) + "&an=" + WWW.EscapeURL(this.appName) + "&ec=" + WWW.EscapeURL(eventCategory) + "&ea=" + WWW.EscapeURL(eventAction) + "&el=" + WWW.EscapeURL(eventLabel) + string.Empty;
+        string reqUrl = "http://www.google-analytics.com/collect?v=1&ul=en-us&t=event&tid=" + this.propertyID + "&cid=" + WWW.EscapeURL(this.clientID) + "&an=" + WWW.EscapeURL(this.appName) + "&ec=" + WWW.EscapeURL(eventCategory) + "&ea=" + WWW.EscapeURL(eventAction) + "&el=" + WWW.EscapeURL(eventLabel);
         if (!string.IsNullOrEmpty(eventValue))
         {
-            reqUrl = reqUrl + "&ev=" + WWW.EscapeURL(eventValue) + string.Empty;
+            reqUrl = reqUrl + "&ev=" + WWW.EscapeURL(eventValue);
         }
         this.GET(reqUrl);
     }

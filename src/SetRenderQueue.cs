@@ -11,7 +11,7 @@ public class SetRenderQueue : MonoBehaviour
        {
                // If the object has no Renderer, the ParticleSystem's renderer is used; if neither
                // exists, Update does nothing.
-               ren = renderer as Renderer;
+               ren = renderer;
                if (ren == null)
                {
                        ParticleSystem particleRenderer = GetComponent<ParticleSystem>();
